@@ -1,0 +1,2 @@
+<%@ Page Inherits="System.Web.Mvc.ViewPage" %>
+<%: ViewBag.Message %>
