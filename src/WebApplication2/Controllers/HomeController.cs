@@ -63,9 +63,7 @@ namespace WebApplication2.Controllers
 
                     object deserializedObject = pageSerializer.Deserialize(json, type);
 
-                    System.Reflection.PropertyInfo prop = ChartObj.GetType().GetProperty(pair.Key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-
-                    prop.SetValue(ChartObj, deserializedObject, null);
+                    pobj.SetValue(ChartObj, deserializedObject, null);
                 }
             }
             return ChartObj;
